@@ -37,7 +37,7 @@ public class DataRelationships
         foreach (DataRow dataRow in dataSet.Tables["Building"].Rows)
         {
             // "Rooms" must match the relation name given in CreateDataSetWithRelationships; an
-            // unknown name throws rather than returning an empty array.
+            // unknown name does not throw but returns an empty array.
             childRows = dataRow.GetChildRows("Rooms");
             count = childRows.Length;
 
