@@ -63,18 +63,19 @@ namespace SampleBase {
             // from a bin build folder.
             string strPath = @"..\..\..\books.xml";
             string innerText;
-            System.Xml.XmlTextReader reader =
-                    new System.Xml.XmlTextReader(strPath);
-            // With no resolver, external DTDs and entities are never fetched, so only the file
-            // itself is read.
-            reader.XmlResolver = null;
-            while (reader.Read()) {
-                switch (reader.NodeType) {
-                    // Text nodes
-                    case System.Xml.XmlNodeType.Text:
-                        innerText = reader.Value;
-                        listBox1.Items.Add(innerText);
-                        break;
+            using (System.Xml.XmlTextReader reader =
+                    new System.Xml.XmlTextReader(strPath)) {
+                // With no resolver, external DTDs and entities are never fetched, so only the file
+                // itself is read.
+                reader.XmlResolver = null;
+                while (reader.Read()) {
+                    switch (reader.NodeType) {
+                        // Text nodes
+                        case System.Xml.XmlNodeType.Text:
+                            innerText = reader.Value;
+                            listBox1.Items.Add(innerText);
+                            break;
+                    }
                 }
             }
         }

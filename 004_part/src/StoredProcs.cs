@@ -44,6 +44,7 @@ public class StoredProcs
 		deleteCommand.Parameters["@RegionID"].Value=inserted;
 		deleteCommand.ExecuteNonQuery();
 		DumpRegions(connection,"「South Western England」を削除した後の地域");
+		connection.Close();
 	}
 	//
 	// Function generates SqlCommand object for update stored proc
