@@ -22,7 +22,7 @@ namespace MSXML2
       // A failing result from FindConnectionPoint is raised as an exception, so construction stops
       // rather than continuing without a connection point.
       cpc.FindConnectionPoint(ref g, out cp);
-      this.m_XMLDOMDocumentEventsCP = (System.Runtime.InteropServices.UCOMIConnectionPoint) cp;
+      this.m_XMLDOMDocumentEventsCP = cp;
       // The list holds one helper per added handler of either event, in the order added. Remove
       // scans it from the front, so the oldest matching listener is detached first.
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
@@ -63,7 +63,7 @@ namespace MSXML2
           // ready-state delegate, and the null test passes over it. Delegate Equals compares
           // target and method, so a new delegate built from the same method on the same object
           // still matches.
-          if ((sh.m_onreadystatechangeDelegate != null) && ((System.Delegate) sh.m_onreadystatechangeDelegate).Equals(value))
+          if ((sh.m_onreadystatechangeDelegate != null) && sh.m_onreadystatechangeDelegate.Equals(value))
           {
             // The helper leaves the list before Unadvise is called. If Unadvise throws, the
             // handler is already gone from the list and a later remove will not find it.
@@ -99,7 +99,7 @@ namespace MSXML2
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
           // The null test passes over listeners added for onreadystatechange, which share this
           // list.
-          if ((sh.m_ondataavailableDelegate != null) && ((System.Delegate) sh.m_ondataavailableDelegate).Equals(value))
+          if ((sh.m_ondataavailableDelegate != null) && sh.m_ondataavailableDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -143,7 +143,7 @@ namespace MSXML2
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
       System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
       cpc.FindConnectionPoint(ref g, out cp);
-      this.m_XMLDOMDocumentEventsCP = (System.Runtime.InteropServices.UCOMIConnectionPoint) cp;
+      this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
     }
 
@@ -167,7 +167,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_onreadystatechangeDelegate != null) && ((System.Delegate) sh.m_onreadystatechangeDelegate).Equals(value))
+          if ((sh.m_onreadystatechangeDelegate != null) && sh.m_onreadystatechangeDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -194,7 +194,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_ondataavailableDelegate != null) && ((System.Delegate) sh.m_ondataavailableDelegate).Equals(value))
+          if ((sh.m_ondataavailableDelegate != null) && sh.m_ondataavailableDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -236,7 +236,7 @@ namespace MSXML2
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
       System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
       cpc.FindConnectionPoint(ref g, out cp);
-      this.m_XMLDOMDocumentEventsCP = (System.Runtime.InteropServices.UCOMIConnectionPoint) cp;
+      this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
     }
 
@@ -260,7 +260,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_onreadystatechangeDelegate != null) && ((System.Delegate) sh.m_onreadystatechangeDelegate).Equals(value))
+          if ((sh.m_onreadystatechangeDelegate != null) && sh.m_onreadystatechangeDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -287,7 +287,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_ondataavailableDelegate != null) && ((System.Delegate) sh.m_ondataavailableDelegate).Equals(value))
+          if ((sh.m_ondataavailableDelegate != null) && sh.m_ondataavailableDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -330,7 +330,7 @@ namespace MSXML2
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
       System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
       cpc.FindConnectionPoint(ref g, out cp);
-      this.m_XMLDOMDocumentEventsCP = (System.Runtime.InteropServices.UCOMIConnectionPoint) cp;
+      this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
     }
 
@@ -354,7 +354,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_onreadystatechangeDelegate != null) && ((System.Delegate) sh.m_onreadystatechangeDelegate).Equals(value))
+          if ((sh.m_onreadystatechangeDelegate != null) && sh.m_onreadystatechangeDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -381,7 +381,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_ondataavailableDelegate != null) && ((System.Delegate) sh.m_ondataavailableDelegate).Equals(value))
+          if ((sh.m_ondataavailableDelegate != null) && sh.m_ondataavailableDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -423,7 +423,7 @@ namespace MSXML2
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
       System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
       cpc.FindConnectionPoint(ref g, out cp);
-      this.m_XMLDOMDocumentEventsCP = (System.Runtime.InteropServices.UCOMIConnectionPoint) cp;
+      this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
     }
 
@@ -447,7 +447,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_onreadystatechangeDelegate != null) && ((System.Delegate) sh.m_onreadystatechangeDelegate).Equals(value))
+          if ((sh.m_onreadystatechangeDelegate != null) && sh.m_onreadystatechangeDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -474,7 +474,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_ondataavailableDelegate != null) && ((System.Delegate) sh.m_ondataavailableDelegate).Equals(value))
+          if ((sh.m_ondataavailableDelegate != null) && sh.m_ondataavailableDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -513,7 +513,7 @@ namespace MSXML2
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
       System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
       cpc.FindConnectionPoint(ref g, out cp);
-      this.m_XMLDOMDocumentEventsCP = (System.Runtime.InteropServices.UCOMIConnectionPoint) cp;
+      this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
     }
 
@@ -537,7 +537,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_onreadystatechangeDelegate != null) && ((System.Delegate) sh.m_onreadystatechangeDelegate).Equals(value))
+          if ((sh.m_onreadystatechangeDelegate != null) && sh.m_onreadystatechangeDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
@@ -564,7 +564,7 @@ namespace MSXML2
         for (int i = 0; i < iCnt; i++)
         {
           XMLDOMDocumentEvents_SinkHelper sh = (XMLDOMDocumentEvents_SinkHelper)this.m_aXMLDOMDocumentEventsHelpers[i];
-          if ((sh.m_ondataavailableDelegate != null) && ((System.Delegate) sh.m_ondataavailableDelegate).Equals(value))
+          if ((sh.m_ondataavailableDelegate != null) && sh.m_ondataavailableDelegate.Equals(value))
           {
             this.m_aXMLDOMDocumentEventsHelpers.RemoveAt(i);
             this.m_XMLDOMDocumentEventsCP.Unadvise(sh.m_dwCookie);
