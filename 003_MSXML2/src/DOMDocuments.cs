@@ -16,9 +16,9 @@ namespace MSXML2
       // The cast asks the object for its connection-point container and throws
       // InvalidCastException if the object does not provide one.
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
-      // These bytes identify the event interface whose connection point all listeners are advised
-      // on. All six classes pass the same bytes, so they share one notification scheme.
-      System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
+      // The interface ID of XMLDOMDocumentEvents names the connection point that all listeners are
+      // advised on. All six classes pass the same ID, so they share one notification scheme.
+      System.Guid g = typeof(MSXML2.XMLDOMDocumentEvents).GUID;
       // A failing result from FindConnectionPoint is raised as an exception, so construction stops
       // rather than continuing without a connection point.
       cpc.FindConnectionPoint(ref g, out cp);
@@ -141,7 +141,7 @@ namespace MSXML2
     {
       System.Runtime.InteropServices.UCOMIConnectionPoint cp = null;
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
-      System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
+      System.Guid g = typeof(MSXML2.XMLDOMDocumentEvents).GUID;
       cpc.FindConnectionPoint(ref g, out cp);
       this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
@@ -234,7 +234,7 @@ namespace MSXML2
     {
       System.Runtime.InteropServices.UCOMIConnectionPoint cp = null;
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
-      System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
+      System.Guid g = typeof(MSXML2.XMLDOMDocumentEvents).GUID;
       cpc.FindConnectionPoint(ref g, out cp);
       this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
@@ -328,7 +328,7 @@ namespace MSXML2
     {
       System.Runtime.InteropServices.UCOMIConnectionPoint cp = null;
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
-      System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
+      System.Guid g = typeof(MSXML2.XMLDOMDocumentEvents).GUID;
       cpc.FindConnectionPoint(ref g, out cp);
       this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
@@ -421,7 +421,7 @@ namespace MSXML2
     {
       System.Runtime.InteropServices.UCOMIConnectionPoint cp = null;
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
-      System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
+      System.Guid g = typeof(MSXML2.XMLDOMDocumentEvents).GUID;
       cpc.FindConnectionPoint(ref g, out cp);
       this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
@@ -511,7 +511,7 @@ namespace MSXML2
     {
       System.Runtime.InteropServices.UCOMIConnectionPoint cp = null;
       System.Runtime.InteropServices.UCOMIConnectionPointContainer cpc = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) this;
-      System.Guid g = new System.Guid ( new byte[] {0x27, 0xa4, 0xfa, 0x3e, 0x2f, 0x27, 0xd2, 0x11, 0x83, 0x6f, 0x00, 0x00, 0xf8, 0x7a, 0x77, 0x82} );
+      System.Guid g = typeof(MSXML2.XMLDOMDocumentEvents).GUID;
       cpc.FindConnectionPoint(ref g, out cp);
       this.m_XMLDOMDocumentEventsCP = cp;
       this.m_aXMLDOMDocumentEventsHelpers = new System.Collections.ArrayList();
