@@ -44,10 +44,7 @@ namespace SampleBase {
             button1.Click += new System.EventHandler(button1_Click);
             AutoScaleBaseSize = new Size(5, 13);
             ClientSize = new Size(339, 320);
-            Control[] controlArray1 = new Control[  ] {
-                                                          button1,
-                                                          listBox1};
-            Controls.AddRange(controlArray1);
+            Controls.AddRange(new Control[] { button1, listBox1 });
             Text = "Form1";
         }
         /// <summary>
@@ -62,7 +59,6 @@ namespace SampleBase {
             // resolves when the process starts three folders below the file's folder, as when run
             // from a bin build folder.
             string strPath = @"..\..\..\books.xml";
-            string innerText;
             using (System.Xml.XmlTextReader reader =
                     new System.Xml.XmlTextReader(strPath)) {
                 // With no resolver, external DTDs and entities are never fetched, so only the file
@@ -72,8 +68,7 @@ namespace SampleBase {
                     switch (reader.NodeType) {
                         // Text nodes
                         case System.Xml.XmlNodeType.Text:
-                            innerText = reader.Value;
-                            listBox1.Items.Add(innerText);
+                            listBox1.Items.Add(reader.Value);
                             break;
                     }
                 }
