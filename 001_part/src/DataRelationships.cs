@@ -32,16 +32,14 @@ public class DataRelationships
 
         DataRow[] childRows;
         DataRow[] parentRows;
-        int count;
 
         foreach (DataRow dataRow in dataSet.Tables["Building"].Rows)
         {
             // "Rooms" must match the relation name given in CreateDataSetWithRelationships; an
             // unknown name does not throw but returns an empty array.
             childRows = dataRow.GetChildRows("Rooms");
-            count = childRows.Length;
 
-            Console.WriteLine("建物（{0}）には、{1} 個の部屋がある", dataRow["Name"], count);
+            Console.WriteLine("建物（{0}）には、{1} 個の部屋がある", dataRow["Name"], childRows.Length);
 
             foreach (DataRow dataRow2 in childRows)
             {
